@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+
+public class dielvlvainote : MonoBehaviour
+{
+    private SpriteRenderer sprite;
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+        if (other.tag == "Respawn")
+        {
+            SceneManager.LoadScene(16);
+        }
+        if (other.tag == "Finish")
+        {
+            SceneManager.LoadScene(2);
+        }
+    }
+}
