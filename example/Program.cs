@@ -110,10 +110,10 @@ for (string line = ""; line != null; line = Console.ReadLine())
         Frame();
         Input.keysDown.Clear();
     }
-    if (next != null)
+    while (next is int index)
     {
-        Load(next.Value);
         next = null;
+        Load(index);
     }
     if (quit)
     {
