@@ -65,7 +65,7 @@ namespace UnityEngine
     {
         public Vector2 totalForce;
 
-        public void AddForce(Vector2 force) => totalForce = (Vector3)totalForce + force;
+        public void AddForce(Vector2 force) => totalForce += force;
     }
 
     public class Collider2D : Component
@@ -105,6 +105,7 @@ namespace UnityEngine
 
         public Vector2 normalized => x == 0 && y == 0 ? this : this * (1 / MathF.Sqrt(x * x + y * y));
 
+        public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
         public static Vector2 operator *(Vector2 v, float d) => new Vector2(v.x * d, v.y * d);
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
         public override string ToString() => FormattableString.Invariant($"({x:F2}, {y:F2})");
